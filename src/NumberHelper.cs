@@ -18,7 +18,7 @@ namespace PCComm
         {
 
             //diff of how far we are from the next wrap
-            //example min=4, max=10. n=5, x=6, small=1, big=4, newnum=11
+            //example min=4, max=10. n=5, x=6, small=5, big=1, newnum=4
             //x is too small by small amount.
             /*
              * 01234567890
@@ -30,18 +30,18 @@ namespace PCComm
             {
                 //Wrap Forward
                 int range = max - (min - 1);
-                int newnum = (big % range) + (min - 1);
+                int newnum = ((big - 1) % range) + min;
                 return newnum;
             }
 
-            //example min=4, max=10. n=8, x=-6, newnum=4
+            //example min=4, max=10. n=8, x=-6, newnum=9
             small = (n - min);
             big = x + small;
             if (big < 0)
             {
                 //Wrap Backwards
                 int range = max - (min - 1);
-                int newnum = range - ((-big) % range) + (min - 1);
+                int newnum = range - ((-big - 1) % range) + (min - 1);
                 return newnum;
             }
 

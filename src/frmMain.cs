@@ -1,6 +1,8 @@
 using System;
 using System.Collections;
 using System.ComponentModel;
+using System.Configuration;
+using System.Globalization;
 using System.Windows.Forms;
 using System.IO.Ports;
 using System.Threading;
@@ -21,6 +23,72 @@ namespace PCComm
 
 
         #region Deklaracje Zmiennych
+
+        private CommunicationManager comm = new CommunicationManager();
+        private string plikAktualnejListy = "";
+        private formProgres formaProgres = new formProgres();
+        private NewWebClient webClient = new NewWebClient();
+        private RodzajDownloadu rodzajDownloadu;
+        private string folderPlikowWelnoTix = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "WelnoTix");
+        private string update_patch_pl = ConfigurationManager.AppSettings["update_patch_pl"];
+        private string update_patch_en = ConfigurationManager.AppSettings["update_patch_en"];
+        private bool sprawdzonoWersje = false;
+        public int wybranoJezyk = 1;
+        public bool oknoDebugWidoczne = false;
+
+        public frmMain()
+        {
+            InitializeComponent();
+            Directory.CreateDirectory(folderPlikowWelnoTix);
+            webClient.DownloadProgressChanged += new DownloadProgressChangedEventHandler(webClient_DownloadProgressChanged);
+            webClient.DownloadFileCompleted += new AsyncCompletedEventHandler(webClient_DownloadFileCompleted);
+        }
+
+        private void frmMain_Load(object sender, EventArgs e)
+        {
+            new formWybierzJezyk(this, comm).ShowDialog();
+            comm.wybranyJezyk = wybranoJezyk;
+            ustawDostepneMiesiace();
+            AktualizujDaneProgramowania();
+        }
+
+        // przy pierwszym zamknięciu sprawdzamy nowszą wersję; webClient_DownloadFileCompleted zamyka potem formę
+        private void frmMain_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (!sprawdzonoWersje)
+            {
+                sprawdzonoWersje = true;
+                e.Cancel = true;
+                BeginInvoke(new MethodInvoker(sprawdz_nowsza_wersje));
+            }
+        }
+
+        public string ed(string klucz)
+        {
+            string[] kultury = { "pl", "en", "it", "fr", "es", "cs", "tr", "sk" };
+            return Properties.Resources.ResourceManager.GetString(klucz, new CultureInfo(kultury[comm.wybranyJezyk]));
+        }
+
+        private void btZapiszListe_Click(object sender, EventArgs e)
+        {
+            SaveFileDialog dialog = new SaveFileDialog();
+            dialog.DefaultExt = ".csv";
+            dialog.Filter = "List (*.csv)|*.csv|All files (*.*)|*.*";
+            dialog.AddExtension = true;
+            dialog.RestoreDirectory = true;
+            dialog.Title = ed("langGdzieZapisacListe");
+            dialog.OverwritePrompt = true;
+            if (dialog.ShowDialog() == DialogResult.OK)
+            {
+                using (StreamWriter plik = new StreamWriter(dialog.FileName))
+                    foreach (DataGridViewRow wiersz in gvLista.Rows)
+                        if (!wiersz.IsNewRow)
+                            plik.WriteLine(wiersz.Cells[0].Value + ";" + wiersz.Cells[1].Value);
+
+                plikAktualnejListy = dialog.FileName;
+            }
+            dialog.Dispose();
+        }
 
         private void btSaveOMSkeysIntoTheFile_Click(object sender, EventArgs e)
         {
@@ -173,6 +241,24 @@ namespace PCComm
             ustawDostepneMiesiace();
             AktualizujDaneProgramowania();
         }
+
+        // miesiące nadawania ramek radiowych: wszystkie dwanaście poza miesiącami wyłączenia urządzenia
+        private void ustawDostepneMiesiace()
+        {
+            int miesiace = 0x0FFF & ~(comm._miesiaceWylaczeniaDPW[0] | comm._miesiaceWylaczeniaDPW[1] << 8);
+            comm._RKPmiesiace = new byte[] { (byte)miesiace, (byte)(miesiace >> 8) };
+            comm._RKRmiesiace = new byte[] { (byte)miesiace, (byte)(miesiace >> 8) };
+        }
+
+        // przenosi ustawienia z formy do comm
+        private void AktualizujDaneProgramowania()
+        {
+            comm._aktualizacjaCzasuDatu = chAktualizacjaDataCzas.Checked;
+            comm._kluczPrywatny = new byte[16];
+            Array.Copy(BitConverter.GetBytes((uint)nudPrivateKey.Value), comm._kluczPrywatny, 4);
+            comm._aktualizacjaKluczaPrywatnego = nudPrivateKey.Value != 0;
+            comm.AES_Key = (byte[])comm._kluczPrywatny.Clone();
+        }
         #endregion
 
 
@@ -224,7 +310,7 @@ namespace PCComm
                 else
                     webClient.DownloadFileAsync(new Uri((this.comm.wybranyJezyk == 0 ? update_patch_pl : update_patch_en) + "Belbevio_version.txt"), folderPlikowWelnoTix + "\\Belbevio_version.txt");
                 
-                while (webClient.IsBusy) { }
+                while (webClient.IsBusy) { Application.DoEvents(); }
             }
             catch (WebException ex)
             {
@@ -275,7 +361,7 @@ namespace PCComm
                     webClient.Headers.Add("User-Agent", "Mozilla/4.0 (compatible; MSIE 8.0)");
                     webClient.DownloadFileAsync(new Uri((this.comm.wybranyJezyk == 0 ? update_patch_pl : update_patch_en) + "release.txt"), folderPlikowWelnoTix + "\\release.txt");
                    
-                    while (webClient.IsBusy) { }
+                    while (webClient.IsBusy) { Application.DoEvents(); }
                 }
                 catch (WebException ex)
                 {
@@ -356,7 +442,7 @@ namespace PCComm
                                     else
                                         webClient.DownloadFileAsync(new Uri((this.comm.wybranyJezyk == 0 ? update_patch_pl : update_patch_en) + "Belbevio.msi"), folderPlikowWelnoTix + "\\Belbevio.msi");
                                    
-                                    while (webClient.IsBusy) { }
+                                    while (webClient.IsBusy) { Application.DoEvents(); }
                                 }
                                 catch (WebException ex)
                                 {
@@ -399,7 +485,7 @@ namespace PCComm
 
         private void tbPlikDoImportu_TextChanged(object sender, EventArgs e)
         {
-            if (tbPlikDoImportu.Text.IndexOf("5512debug") > -1)
+            if (tbPlikDoImportu.Text.IndexOf("5512debug") > -1 && !oknoDebugWidoczne)
             {
                 DEBUG_window frm = new DEBUG_window(comm,this);
                 frm.Show();
