@@ -10,7 +10,11 @@ namespace PCComm
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new frmMain());
+            frmMain forma = new frmMain();
+            // sprawdzenie wersji zamyka formę wewnątrz zagnieżdżonych Application.DoEvents(), a tam Mono gubi koniec
+            // pętli Application.Run (także po Application.Exit()), więc zamknięcie formy kończy program
+            forma.FormClosed += (s, e) => Environment.Exit(0);
+            Application.Run(forma);
         }
     }
 }

@@ -46,7 +46,8 @@ namespace PCComm
 
         private void frmMain_Load(object sender, EventArgs e)
         {
-            new formWybierzJezyk(this, comm).ShowDialog();
+            using (formWybierzJezyk forma = new formWybierzJezyk(this, comm))
+                forma.ShowDialog();
             comm.wybranyJezyk = wybranoJezyk;
             ustawDostepneMiesiace();
             AktualizujDaneProgramowania();
