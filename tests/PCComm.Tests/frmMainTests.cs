@@ -9,7 +9,7 @@ using Xunit;
 
 namespace PCComm.Tests
 {
-    public class frmMainTests
+    public class frmMainTests : IDisposable
     {
         const string RAMKA = "1E44AC087856341201087A51001005246DF79B1F4DBDE650145CC056CE200A";
         const string ODKODOWANA = "1E44AC087856341201087A510010052F2F0B6E991100426C9F2C2F2F2F2F2F";
@@ -51,6 +51,13 @@ namespace PCComm.Tests
             return frm;
         }
 
+        // okna zostawione przez test, także nieudany, nie przeszkadzają następnym
+        public void Dispose()
+        {
+            foreach (Form okno in Application.OpenForms.Cast<Form>().ToArray())
+                okno.Dispose();
+        }
+
         static string Tymczasowy(string rozszerzenie) => Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + rozszerzenie);
 
         [Fact]
@@ -59,7 +66,6 @@ namespace PCComm.Tests
             frmMain frm = Uruchom("btWloski");
             Assert.Equal(2, Comm(frm).wybranyJezyk);
             Assert.Equal("Attenzione", frm.ed("langUwaga"));
-            frm.Dispose();
         }
 
         [Fact]
@@ -79,13 +85,11 @@ namespace PCComm.Tests
             klucz.Value = 0;
             Assert.All(szyfrowanie, n => Assert.False(((CheckBox)Pole(frm, n)).Checked));
             Assert.False(comm._aktualizacjaKluczaPrywatnego);
-            frm.Dispose();
 
             frm = Uruchom("btAngielski");
             ((NumericUpDown)Pole(frm, "nudPrivateKey")).Value = 5;
             Assert.All(szyfrowanie, n => Assert.False(((CheckBox)Pole(frm, n)).Checked));
             Assert.True(Comm(frm)._aktualizacjaKluczaPrywatnego);
-            frm.Dispose();
         }
 
         [Fact]
@@ -101,7 +105,6 @@ namespace PCComm.Tests
             Assert.True(comm._aktualizacjaCzasuDatu);
             Assert.Equal(new byte[] { 0xC0, 0x07 }, comm._RKPmiesiace);
             Assert.Equal(new byte[] { 0xC0, 0x07 }, comm._RKRmiesiace);
-            frm.Dispose();
         }
 
         [Fact]
@@ -127,7 +130,6 @@ namespace PCComm.Tests
             WybierzPlik(null);
             Wywolaj(frm, "btSaveOMSkeysIntoTheFile_Click");
             Assert.Equal(new[] { "12345678;78563412000000000000000000000000", "87654321;78563412000000000000000000000000" }, File.ReadAllLines(plik + ".keys"));
-            frm.Dispose();
         }
 
         [Fact]
@@ -143,7 +145,6 @@ namespace PCComm.Tests
             odczyt.Text = "2E44AC087856341201087A2A002005363EBD07A26D40A8227779A459AFDD1D5CCD34C87519D8E165A942002BDFEFFE";
             Wywolaj(frm, "btDecodeReading_Click");
             Assert.Equal("2E44AC087856341201087A2A0020052F2F0B6E563412426C7F2C2F2F2F2F2F2F2F2F2F2F2F2F2F2F2F2F2F2F2F2F2F", odczyt.Text);
-            frm.Dispose();
         }
 
         [Fact]
@@ -166,7 +167,6 @@ namespace PCComm.Tests
             odczyt.Text = Comm(frm).ByteToHex(Comm(frm).HexToByte(RAMKA + "AABB"));
             Wywolaj(frm, "btDecodeReading_Click");
             Assert.Equal(ODKODOWANA + "AABB", odczyt.Text);
-            frm.Dispose();
         }
 
         [Fact]
@@ -175,7 +175,6 @@ namespace PCComm.Tests
             frmMain frm = Uruchom("btAngielski");
             Wywolaj(frm, "devPodajDate_Click");
             Assert.Equal("2016-02-01", ((Button)Pole(frm, "devPodajDate")).Text);
-            frm.Dispose();
         }
 
         [Fact]
@@ -195,8 +194,6 @@ namespace PCComm.Tests
             okno.Close();
             pole.Text = "5512debug";
             Assert.Single(Application.OpenForms.OfType<DEBUG_window>());
-            Application.OpenForms.OfType<DEBUG_window>().Single().Close();
-            frm.Dispose();
         }
 
         [Fact]
