@@ -12,8 +12,9 @@ namespace PCComm
             Application.SetCompatibleTextRenderingDefault(false);
             frmMain forma = new frmMain();
             // sprawdzenie wersji zamyka formę wewnątrz zagnieżdżonych Application.DoEvents(), a tam Mono gubi koniec
-            // pętli Application.Run (także po Application.Exit()), więc zamknięcie formy kończy program
-            forma.FormClosed += (s, e) => Environment.Exit(0);
+            // pętli Application.Run (także po Application.Exit()), więc zamknięcie formy kończy program; forma jest
+            // zwalniana wcześniej, bo inaczej finalizator jej okna komunikatu sięga przy wyjściu do jej zwolnionych czcionek
+            forma.FormClosed += (s, e) => { forma.Dispose(); Environment.Exit(0); };
             Application.Run(forma);
         }
     }

@@ -279,6 +279,7 @@ namespace PCComm
             {
                 comm.doczytajPlikKluczy(dialog.FileName);
             }
+            dialog.Dispose();
         }
 
 
@@ -336,6 +337,13 @@ namespace PCComm
         {
             if (rodzajDownloadu == RodzajDownloadu.download)
             {
+                if (e.Error != null)
+                {
+                    MessageBox.Show("błąd: " + e.Error.ToString());
+                    this.Close();
+                    return;
+                }
+
                 Process proces = new Process();
                 proces.StartInfo.FileName = "msiexec.exe";
                 proces.StartInfo.WorkingDirectory = folderPlikowWelnoTix;
@@ -389,10 +397,11 @@ namespace PCComm
                 {
                     string[] wersja_serwera;
 
-                    StreamReader wndplik = new StreamReader(folderPlikowWelnoTix + "\\" + (comm.GALNENIX_VERSION ? "QUANOZA" : "Belbevio") + "_version.txt");
+                    StreamReader wndplik = null;
     
                     try
                     {
+                        wndplik = new StreamReader(folderPlikowWelnoTix + "\\" + (comm.GALNENIX_VERSION ? "QUANOZA" : "Belbevio") + "_version.txt");
                         // jesli sie tu nie sprawdzi to czyścimy i wychodzimy z funkcji
                         string wndbufor = wndplik.ReadLine();
                         if (wndbufor == "")
@@ -478,6 +487,8 @@ namespace PCComm
         private void btDecodeReading_Click(object sender, EventArgs e)
         {
             byte[] NumberORadres = comm.HexToByte(tbSerialNo.Text);
+            if (NumberORadres.Length < 15)
+                return;
 
             Array.Copy(comm.decodeDataAES128(comm.subArray(NumberORadres, 15, NumberORadres.Length - 15), NumberORadres[11], new byte[] { NumberORadres[4], NumberORadres[5], NumberORadres[6],NumberORadres[7] }, NumberORadres[8], NumberORadres[9], comm.AES_Key), 0, NumberORadres, 15, NumberORadres.Length - 15);
 
