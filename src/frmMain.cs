@@ -64,7 +64,7 @@ namespace PCComm
             }
         }
 
-        public string ed(string klucz)
+        public string PodajTekst(string klucz)
         {
             string[] kultury = { "pl", "en", "it", "fr", "es", "cs", "tr", "sk" };
             return Properties.Resources.ResourceManager.GetString(klucz, new CultureInfo(kultury[comm.wybranyJezyk]));
@@ -77,7 +77,7 @@ namespace PCComm
             dialog.Filter = "List (*.csv)|*.csv|All files (*.*)|*.*";
             dialog.AddExtension = true;
             dialog.RestoreDirectory = true;
-            dialog.Title = ed("langGdzieZapisacListe");
+            dialog.Title = PodajTekst("langGdzieZapisacListe");
             dialog.OverwritePrompt = true;
             if (dialog.ShowDialog() == DialogResult.OK)
             {
@@ -102,7 +102,7 @@ namespace PCComm
                 dialog.Filter = "Keys (*.keys)|*.keys|All files (*.*)|*.*";
                 dialog.AddExtension = true;
                 dialog.RestoreDirectory = true;
-                dialog.Title = ed("langGdzieZapisacListe");
+                dialog.Title = PodajTekst("langGdzieZapisacListe");
                 dialog.InitialDirectory = fin.DirectoryName;
                 dialog.FileName = fin.Name + ".keys";
                 dialog.OverwritePrompt = true;
@@ -131,7 +131,7 @@ namespace PCComm
                 dialog = null;
             }
             else
-                MessageBox.Show(ed("langYouMustSaveTheCurrentList"), ed("langUwaga"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(PodajTekst("langYouMustSaveTheCurrentList"), PodajTekst("langUwaga"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
 
         public class NewWebClient : WebClient
@@ -273,7 +273,7 @@ namespace PCComm
             dialog.Filter = "keys (*.keys)|*.keys|All files (*.*)|*.*";
             dialog.AddExtension = true;
             dialog.RestoreDirectory = true;
-            dialog.Title = ed("langWybierzPlikDoAES");
+            dialog.Title = PodajTekst("langWybierzPlikDoAES");
             dialog.InitialDirectory = @"C:/";
             if (dialog.ShowDialog() == DialogResult.OK)
             {
@@ -423,7 +423,7 @@ namespace PCComm
                         if (suma_wersja_serwera > suma_wersja_programu)
                         {
                             if (
-                                MessageBox.Show(ed("langWykrytoNowszaWersje") + " (" + tmp_wndbufor + "), " + ed("langCzyPobracIUruchomicInstalator"), ed("langUwaga"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                                MessageBox.Show(PodajTekst("langWykrytoNowszaWersje") + " (" + tmp_wndbufor + "), " + PodajTekst("langCzyPobracIUruchomicInstalator"), PodajTekst("langUwaga"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                             {
                                 rodzajDownloadu = RodzajDownloadu.download;
                                 this.Visible = false;

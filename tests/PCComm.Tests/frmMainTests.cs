@@ -61,11 +61,11 @@ namespace PCComm.Tests
         static string Tymczasowy(string rozszerzenie) => Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + rozszerzenie);
 
         [Fact]
-        public void Jezyk_wyborTrafiaDoCommIEd()
+        public void Jezyk_wyborTrafiaDoCommIPodajTekst()
         {
             frmMain frm = Uruchom("btWloski");
             Assert.Equal(2, Comm(frm).wybranyJezyk);
-            Assert.Equal("Attenzione", frm.ed("langUwaga"));
+            Assert.Equal("Attenzione", frm.PodajTekst("langUwaga"));
         }
 
         [Fact]
