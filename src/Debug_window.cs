@@ -14,7 +14,7 @@ namespace PCComm
     public partial class DEBUG_window : Form
     {
         CommunicationManager comm;
-        frmMain m_;
+        frmMain m_parent;
         /// <summary>
         /// Column width for the name part of each line. PadRight never truncates, so a longer name
         /// pushes its value to the right instead of being cut off.
@@ -25,7 +25,7 @@ namespace PCComm
             InitializeComponent();
 
             comm = comm_;
-            m_ = forma;
+            m_parent = forma;
         }
 
         /// <summary>
@@ -187,7 +187,7 @@ namespace PCComm
         /// </summary>
         private void DEBUG_window_FormClosed(object sender, FormClosedEventArgs e)
         {
-            m_.oknoDebugWidoczne = false;
+            m_parent.oknoDebugWidoczne = false;
         }
     }
 }
