@@ -486,13 +486,13 @@ namespace PCComm
 
         private void btDecodeReading_Click(object sender, EventArgs e)
         {
-            byte[] NumberORadres = comm.HexToByte(tbSerialNo.Text);
-            if (NumberORadres.Length < 15)
+            byte[] ramka = comm.HexToByte(tbSerialNo.Text);
+            if (ramka.Length < 15)
                 return;
 
-            Array.Copy(comm.decodeDataAES128(comm.subArray(NumberORadres, 15, NumberORadres.Length - 15), NumberORadres[11], new byte[] { NumberORadres[4], NumberORadres[5], NumberORadres[6],NumberORadres[7] }, NumberORadres[8], NumberORadres[9], comm.AES_Key), 0, NumberORadres, 15, NumberORadres.Length - 15);
+            Array.Copy(comm.decodeDataAES128(comm.subArray(ramka, 15, ramka.Length - 15), ramka[11], new byte[] { ramka[4], ramka[5], ramka[6],ramka[7] }, ramka[8], ramka[9], comm.AES_Key), 0, ramka, 15, ramka.Length - 15);
 
-            tbSerialNo.Text = comm.ByteToHexWithoutSpace(NumberORadres);
+            tbSerialNo.Text = comm.ByteToHexWithoutSpace(ramka);
         }
 
         private void tbPlikDoImportu_TextChanged(object sender, EventArgs e)
