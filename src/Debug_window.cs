@@ -161,7 +161,7 @@ namespace PCComm
             // for byte before byte[] matters only for readability, since the two cases never
             // overlap.
             if (zmienna is byte)
-                wynik = $"{(nazwa + ": ").PadRight(odstep)}{comm.ByteToHex(new byte[1] { (byte)zmienna })} = {binarnie(new byte[1] { (byte)zmienna }, true)} = {((byte)(zmienna)).ToString()}";
+                wynik = $"{(nazwa + ": ").PadRight(odstep)}{comm.ByteToHex(new byte[1] { (byte)zmienna })} = {binarnie(new byte[1] { (byte)zmienna }, true)} = {zmienna}";
 
             else if (zmienna is byte[])
                 wynik = $"{(nazwa + ": ").PadRight(odstep)}{comm.ByteToHex((byte[])zmienna)} = {binarnie((byte[])zmienna, true)}";

@@ -12,7 +12,7 @@ namespace PCComm
 
         public static byte AddWithWrap(byte n, int x, byte min, byte max)
         {
-            return (byte)AddWithWrap((int)n, (int)x, (int)min, (int)max);
+            return (byte)AddWithWrap((int)n, x, (int)min, (int)max);
         }
         public static int AddWithWrap(int n, int x, int min, int max)
         {
